@@ -1,16 +1,9 @@
 using System;
 using System.Data;
 using RegentConsole;
-using ReportManager;
 using Torvoza.Controls;
 using Torvoza.Core;
 using RegentLibGeneric;
-using Torvoza.Controls.Core;
-using Regent.Fgs.Forms;
-using Torvoza.Fgs.Agent;
-using Torvoza.Kingshop.Agent;
-using Torvoza.Kingshop.Agent.Core;
-using Torvoza.Eip.Main.InvMainClasses;
 
 namespace Dorvitec.Main
 {

@@ -1,0 +1,6 @@
+namespace Dorvitec.Windows
+{
+    public class LabelDorvitec : System.Windows.Forms.Label
+    {
+    }
+}
