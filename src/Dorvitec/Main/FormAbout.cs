@@ -39,23 +39,23 @@ namespace Dorvitec.Main
 
         private void FormAbout_Load(object sender, EventArgs e)
         {
-            ProductInfo semanticInfo = FileVersionInfo.GetInstance(Dorvitec.Common.Resources.PathFile).ProductInfo;
+            ProductInfo productInfo = FileVersionInfo.GetInstance(Dorvitec.Common.Resources.PathFile).ProductInfo;
             try
             {
-                this.labelDorvitec1.Text = semanticInfo.FileDescription;
-                this.labelDorvitec2.Text = semanticInfo.CompanyName;
-                this.lblReserveRight.Text = semanticInfo.LegalCopyright;
+                this.labelDorvitec1.Text = productInfo.FileDescription;
+                this.labelDorvitec2.Text = productInfo.CompanyName;
+                this.lblReserveRight.Text = productInfo.LegalCopyright;
                 // LegalTrademarks holds two lines joined by '|', e.g. "A|B" gives "A" and "B".
-                this.lblCe.Text = semanticInfo.LegalTrademarks.Split(new char[] { '|' })[0];
+                this.lblCe.Text = productInfo.LegalTrademarks.Split(new char[] { '|' })[0];
                 // A missing '|' or null value throws here, leaving earlier labels filled and this
                 // one unchanged.
-                this.lblIntegrated.Text = semanticInfo.LegalTrademarks.Split(new char[] { '|' })[1];
+                this.lblIntegrated.Text = productInfo.LegalTrademarks.Split(new char[] { '|' })[1];
             }
-            catch (Exception exception1)
+            catch (Exception exception)
             {
                 // The exception is recorded and at once cleared, so a failure only leaves labels
                 // partly filled.
-                ProjectData.SetProjectError(exception1);
+                ProjectData.SetProjectError(exception);
                 ProjectData.ClearProjectError();
             }
         }
