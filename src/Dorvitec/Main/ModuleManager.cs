@@ -41,8 +41,7 @@ namespace Dorvitec.Main
                 "AND B.ItemValue LIKE '" + EscapeSqlLiteral(moduleName) + "' " +
                 "ORDER BY B.ItemValue ";
 
-            DataTable data = RegentConsole.Global.DbUtil.SqlExecuteQueryDT(sqlQuery);
-            return data;
+            return RegentConsole.Global.DbUtil.SqlExecuteQueryDT(sqlQuery);
         }
 
         /// <summary>
